@@ -1539,6 +1539,18 @@ namespace PhidgetServer
         #endregion
 
         /// <summary>
+        /// マネージャーを開始する
+        /// </summary>
+        private void StartManager()
+        {
+            this.phidgetManager = new PHIDGET.PhidgetManagerClass();
+            this.phidgetManager.OnAttach +=
+                new PHIDGET._IPhidgetManagerEvents_OnAttachEventHandler(OnManagerAttach);
+            this.phidgetManager.OnDetach +=
+                new PHIDGET._IPhidgetManagerEvents_OnDetachEventHandler(OnManagerDetach);
+        }//private void StartManager()
+
+        /// <summary>
         /// Managerを紐付け
         /// </summary>
         private void OnManagerAttach(PHIDGET.IPhidget phidget)
@@ -1633,6 +1645,43 @@ namespace PhidgetServer
         }//private void OnManagerDetach(PHIDGET.IPhidget phidget)
 
         /// <summary>
+        /// 体重センサを開始する
+        /// </summary>
+        private bool StartWeight()
+        {
+            this.phidgetWeight = new PHIDGET.PhidgetWeightSensorClass();
+
+            try
+            {
+                this.phidgetWeight.Open(false, -1);
+
+                // 接続チェック
+                if (!this.phidgetWeight.IsAttached)
+                {
+                    PrintError("No Weight Sensor found...");
+                    return false;
+                }//if
+
+                PrintDebug("{0}: version:{1}\n",
+                    this.phidgetWeight.DeviceType, this.phidgetWeight.DeviceVersion);
+
+                this.phidgetWeight.OnWeightChange +=
+                    new PHIDGET._IPhidgetWeightSensorEvents_OnWeightChangeEventHandler(OnWeightChange);
+
+                // 閾値をボードに渡す
+                this.phidgetWeight.WeightChangeTrigger =
+                    (double)this.numericUpDownWeightThreshold.Value;
+            }
+            catch (COMException ex)
+            {
+                PrintError(ex.Message);
+                return false;
+            }
+
+            return true;
+        }//private bool StartWeight()
+
+        /// <summary>
         /// 体重センサを停止する
         /// </summary>
         private void StopWeight()
@@ -1666,6 +1715,39 @@ namespace PhidgetServer
                 phidgetWeight.WeightChangeTrigger =
                     (double)this.numericUpDownWeightThreshold.Value;
         }//private void numericUpDownWeightThreshold_ValueChanged(object sender, System.EventArgs e)
+
+        /// <summary>
+        /// RFIDを開始する
+        /// </summary>
+        private bool StartRFID()
+        {
+            this.phidgetRFID = new PHIDGET.PhidgetRFIDClass();
+
+            try
+            {
+                this.phidgetRFID.Open(false, -1);
+
+                // 接続チェック
+                if (!this.phidgetRFID.IsAttached)
+                {
+                    PrintError("No RFID Reader found...");
+                    return false;
+                }//if
+
+                PrintDebug("{0}: version:{1}\n",
+                    this.phidgetRFID.DeviceType, this.phidgetRFID.DeviceVersion);
+
+                this.phidgetRFID.OnTag +=
+                    new PHIDGET._IPhidgetRFIDEvents_OnTagEventHandler(OnRFIDChange);
+            }
+            catch (COMException ex)
+            {
+                PrintError(ex.Message);
+                return false;
+            }
+
+            return true;
+        }//private bool StartRFID()
 
         /// <summary>
         /// RFIDを停止する
@@ -1770,6 +1852,45 @@ namespace PhidgetServer
         private void numericUpDownRFID_ValueChanged(object sender, System.EventArgs e)
         {
         }//private void numericUpDownRFID_ValueChanged(object sender, System.EventArgs e)
+
+        /// <summary>
+        /// 動体センサを開始する
+        /// </summary>
+        private bool StartAccel()
+        {
+            this.phidgetAccel = new PHIDGET.PhidgetAccelerometerClass();
+
+            try
+            {
+                this.phidgetAccel.Open(false, -1);
+
+                // 接続チェック
+                if (!this.phidgetAccel.IsAttached)
+                {
+                    PrintError("No Accelerometer found...");
+                    return false;
+                }//if
+
+                PrintDebug("{0}: version:{1}\n",
+                    this.phidgetAccel.DeviceType, this.phidgetAccel.DeviceVersion);
+
+                this.phidgetAccel.OnAccelerationChange +=
+                    new PHIDGET._IPhidgetAccelerometerEvents_OnAccelerationChangeEventHandler(OnAccelerationChange);
+
+                // 閾値をボードに渡す
+                this.phidgetAccel.set_AccelerationChangeTrigger(
+                    0, (float)this.numericUpDownAccelThresholdX.Value);
+                this.phidgetAccel.set_AccelerationChangeTrigger(
+                    1, (float)this.numericUpDownAccelThresholdY.Value);
+            }
+            catch (COMException ex)
+            {
+                PrintError(ex.Message);
+                return false;
+            }
+
+            return true;
+        }//private bool StartAccel()
 
         /// <summary>
         /// 動体センサを停止する
@@ -1907,6 +2028,48 @@ namespace PhidgetServer
                 this.phidgetServo.set_MotorPosition(
                     3, this.trackBarServo4.Value);
         }//private void trackBarServo4_ValueChanged(object sender, System.EventArgs e)
+
+        /// <summary>
+        /// インタフェースキットを開始する
+        /// </summary>
+        private bool StartInterface()
+        {
+            this.phidgetInterface = new PHIDGET.PhidgetInterfaceKitClass();
+
+            try
+            {
+                this.phidgetInterface.Open(false, -1);
+
+                // 接続チェック
+                if (!this.phidgetInterface.IsAttached)
+                {
+                    PrintError("No InterfaceKit found...");
+                    return false;
+                }//if
+
+                PrintDebug("{0}: version:{1}\n",
+                    this.phidgetInterface.DeviceType, this.phidgetInterface.DeviceVersion);
+
+                this.phidgetInterface.OnSensorChange +=
+                    new PHIDGET._IPhidgetInterfaceKitEvents_OnSensorChangeEventHandler(OnInterfaceSensorChange);
+                this.phidgetInterface.OnInputChange +=
+                    new PHIDGET._IPhidgetInterfaceKitEvents_OnInputChangeEventHandler(OnInterfaceInputChange);
+
+                // 閾値とデジタル出力をボードに渡す
+                for (int i = 0; i < numericInterfaceTs.Length; i++)
+                {
+                    this.phidgetInterface.set_SensorChangeTrigger(i, (int)numericInterfaceTs[i].Value);
+                    this.phidgetInterface.set_OutputState(i, checkBoxOutputs[i].Checked);
+                }//for
+            }
+            catch (COMException ex)
+            {
+                PrintError(ex.Message);
+                return false;
+            }
+
+            return true;
+        }//private bool StartInterface()
 
         /// <summary>
         /// インタフェースキットを停止する

@@ -97,6 +97,8 @@ namespace PHIDGET
         void Open([In] bool Locked, [Optional, In] int SerialNumber);
         [DispId(0x8008), TypeLibFunc(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void OnDetach();
+        [DispId(0x7FF1)]
+        double WeightChangeTrigger { [param: In] [DispId(0x7FF1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)] set; }
     }
 
     /// <summary>
@@ -119,6 +121,11 @@ namespace PHIDGET
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x7FF3), SpecialName]
         public virtual extern double get_Acceleration([In] int Index);
+
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x7FF4), SpecialName]
+        public virtual extern void set_AccelerationChangeTrigger([In] int Index, [In] double pVal);
+
+        public virtual extern event _IPhidgetAccelerometerEvents_OnAccelerationChangeEventHandler OnAccelerationChange;
 
         /// <summary>
         /// The IPhidget members are implemented explicitly, so they are reachable only through an

@@ -49,8 +49,13 @@ namespace PHIDGET
 		public virtual extern int get_SensorChangeTrigger([In] int Index);
 		[SpecialName, MethodImpl(MethodImplOptions.InternalCall), DispId(109)]
 		public virtual extern void set_SensorChangeTrigger([In] int Index, [In] int pVal);
+		[MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(105)]
+		public virtual extern void set_OutputState([In] int Index, [In] bool pVal);
 		[DispId(110), SpecialName, MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern int get_SensorValue([In] int Index);
+
+		public virtual extern event _IPhidgetInterfaceKitEvents_OnInputChangeEventHandler OnInputChange;
+		public virtual extern event _IPhidgetInterfaceKitEvents_OnSensorChangeEventHandler OnSensorChange;
 
 		/// <summary>
 		/// The explicit IPhidget members let code holding only the shared IPhidget interface query
@@ -174,6 +179,9 @@ namespace PHIDGET
 		[DispId(-4), MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType="System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=1.0.5000.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
 		public virtual extern IEnumerator GetEnumerator();
+
+		public virtual extern event _IPhidgetManagerEvents_OnAttachEventHandler OnAttach;
+		public virtual extern event _IPhidgetManagerEvents_OnDetachEventHandler OnDetach;
 	}
 
 	[Guid("50484944-4745-5453-3000-000000000009"), ClassInterface(ClassInterfaceType.None), ComImport, ComSourceInterfaces("PHIDGET._IPhidgetMarmotEvents\0\0"), TypeLibType(TypeLibTypeFlags.FCanCreate)]
@@ -376,6 +384,10 @@ namespace PHIDGET
 		public virtual extern void Open([In] bool Locked, [In, Optional] int SerialNumber);
 		[MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(32776)]
 		public virtual extern void OnDetach();
+		[SpecialName, MethodImpl(MethodImplOptions.InternalCall), DispId(32752)]
+		public virtual extern void set_OutputState([In] int Index, [In] bool pVal);
+
+		public virtual extern event _IPhidgetRFIDEvents_OnTagEventHandler OnTag;
 
 		extern string IPhidget.DeviceType
 		{

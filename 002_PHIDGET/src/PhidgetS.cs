@@ -26,6 +26,10 @@ namespace PHIDGET
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8007)]
         public virtual extern void Open([In] bool Locked, [In, Optional] int SerialNumber);
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x7ff0), SpecialName]
+        public virtual extern void set_MotorPosition([In] int Index, [In] double pVal);
+        [DispId(0x7ff1)]
+        public virtual extern int NumMotors { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x7ff1)] get; }
 
         /// <summary>
         /// Explicit IPhidget members let the common device properties be reached through the shared
@@ -366,6 +370,10 @@ namespace PHIDGET
         public virtual extern void Open([In] bool Locked, [Optional, In] int SerialNumber);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8008), TypeLibFunc((short) 1)]
         public virtual extern void OnDetach();
+        [DispId(0x7ff1)]
+        public virtual extern double WeightChangeTrigger { [param: In] [MethodImpl(MethodImplOptions.InternalCall), DispId(0x7ff1)] set; }
+
+        public virtual extern event _IPhidgetWeightSensorEvents_OnWeightChangeEventHandler OnWeightChange;
 
         extern string IPhidget.DeviceType
         {
