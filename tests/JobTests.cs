@@ -227,8 +227,8 @@ namespace PhidgetServer.Tests
 
                 driver.Get<CheckBox>("checkBoxDebug").Checked = true;
                 driver.Board("sensor 0 6");
-                driver.Send("Out,Servo,0,20\r\n");
                 driver.Expect(() => driver.Messages, "InterfaceKit:Sensor:0: 6");
+                driver.Send("Out,Servo,0,20\r\n");
                 driver.Expect(() => driver.Messages, "Out,Servo,0,20");
             }
         }
