@@ -126,7 +126,7 @@ namespace PhidgetServer.Tests
                 driver.Send("Out,InterfaceKit,8,1\r\nOut,InterfaceKit,2,2\r\nOut,Servo,4,10\r\n");
                 driver.Pump(300);
                 driver.Send("Threshold,InterfaceKit,8,5\r\nThreshold,RFID,soon\r\n");
-                driver.Expect(() => driver.Messages, "Error: ");
+                driver.Expect(() => driver.Messages, "Error: Input string was not in a correct format.");
                 Assert.Equal("", driver.Printed.Substring(printed));
                 Assert.Single(Regex.Matches(driver.Messages, "Error: "));
                 Assert.Equal(1m, driver.Get<NumericUpDown>("numericUpDownRFID").Value);
