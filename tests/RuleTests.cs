@@ -121,11 +121,14 @@ namespace PhidgetServer.Tests
                 driver.Board("attach PhidgetInterfaceKit");
                 driver.Board("attach PhidgetServo");
                 driver.Expect(() => driver.Printed, "PhidgetServo MotorPosition 3 0");
+                driver.Get<CheckBox>("checkBoxOutput3").Checked = true;
                 int printed = driver.Printed.Length;
-                // Two writes, each within the server's 64-character read.
-                driver.Send("Out,InterfaceKit,8,1\r\nOut,InterfaceKit,2,2\r\nOut,Servo,4,10\r\n");
-                driver.Pump(300);
-                driver.Send("Threshold,InterfaceKit,8,5\r\nThreshold,RFID,soon\r\n");
+                foreach (string line in new[] { "Out,InterfaceKit,8,1", "Threshold,InterfaceKit,8,5", "Out,InterfaceKit,2,2",
+                    "Out,InterfaceKit,5,3", "Out,Servo,4,10", "Threshold,RFID,soon" })
+                {
+                    driver.Send(line + "\r\n");
+                    driver.Pump(100);
+                }
                 driver.Expect(() => driver.Messages, "Error: Input string was not in a correct format.");
                 Assert.Equal("", driver.Printed.Substring(printed));
                 Assert.Single(Regex.Matches(driver.Messages, "Error: "));
