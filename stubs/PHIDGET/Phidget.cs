@@ -123,7 +123,7 @@ namespace PHIDGET
                         break;
                 }
             }
-            catch (FormatException)
+            catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException)
             {
                 Console.Error.WriteLine("bad line: " + line);
             }
