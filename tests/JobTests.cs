@@ -30,7 +30,7 @@ namespace PhidgetServer.Tests
                 {
                     { "PhidgetServo", "Servo", "PhidgetServo MotorPosition 3 0" },
                     { "PhidgetInterfaceKit", "InterfaceKit", "PhidgetInterfaceKit OutputState 7 False" },
-                    { "PhidgetAccelerometer", "Accel", "PhidgetAccelerometer AccelerationChangeTrigger 1 " },
+                    { "PhidgetAccelerometer", "Accel", "PhidgetAccelerometer AccelerationChangeTrigger 1 0.1" },
                     { "PhidgetWeightSensor", "Weight", "PhidgetWeightSensor WeightChangeTrigger 0 0.5" },
                     { "PhidgetRFID", "RFID", "" },
                 };

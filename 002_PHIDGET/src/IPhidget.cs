@@ -36,7 +36,7 @@ namespace PHIDGET
         [DispId(0x8008), TypeLibFunc(1), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         void OnDetach();
         [DispId(0x7FF4), SpecialName, MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
-        void set_AccelerationChangeTrigger([In] int Index, [In] double pVal);
+        void set_AccelerationChangeTrigger([In] int Index, [In] float pVal);
     }
 
     [ComImport, Guid("50484944-4745-5453-1000-000000000011"), CoClass(typeof(PhidgetAccelerometerClass))]

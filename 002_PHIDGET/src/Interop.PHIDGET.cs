@@ -123,7 +123,7 @@ namespace PHIDGET
         public virtual extern double get_Acceleration([In] int Index);
 
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(0x7FF4), SpecialName]
-        public virtual extern void set_AccelerationChangeTrigger([In] int Index, [In] double pVal);
+        public virtual extern void set_AccelerationChangeTrigger([In] int Index, [In] float pVal);
 
         public virtual extern event _IPhidgetAccelerometerEvents_OnAccelerationChangeEventHandler OnAccelerationChange;
 

@@ -55,7 +55,7 @@ namespace PHIDGET
     public interface PhidgetAccelerometer : IPhidget
     {
         event _IPhidgetAccelerometerEvents_OnAccelerationChangeEventHandler OnAccelerationChange;
-        void set_AccelerationChangeTrigger(int Index, double pVal);
+        void set_AccelerationChangeTrigger(int Index, float pVal);
     }
 
     public interface PhidgetWeightSensor : IPhidget
@@ -227,7 +227,7 @@ namespace PHIDGET
 
         public PhidgetAccelerometerClass() : base("PhidgetAccelerometer") { }
 
-        public void set_AccelerationChangeTrigger(int Index, double pVal) { Print("AccelerationChangeTrigger", Index, pVal); }
+        public void set_AccelerationChangeTrigger(int Index, float pVal) { Print("AccelerationChangeTrigger", Index, pVal); }
 
         internal override void Raise(string[] words)
         {
