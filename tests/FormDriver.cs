@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Globalization;
 using System.IO;
 using System.Net.Sockets;
 using System.Reflection;
@@ -24,13 +25,17 @@ namespace PhidgetServer.Tests
         readonly StringWriter output = new StringWriter();
         readonly TextWriter console = Console.Out;
         readonly StringBuilder received = new StringBuilder();
+        readonly CultureInfo culture = CultureInfo.CurrentCulture;
         TcpClient client;
 
         public readonly PhidgetForm Form;
 
-        public FormDriver(bool keepSettings = false)
+        /// <param name="cultureName">the culture of the window's thread and the server's threads, as the machine's locale would set it</param>
+        public FormDriver(bool keepSettings = false, string cultureName = null)
         {
             if (!keepSettings) File.Delete(SettingFile);
+            if (cultureName != null)
+                Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture = new CultureInfo(cultureName);
             Command.DELIMITER_LINE = "\r\n";
             Console.SetIn(new LineReader(input));
             Console.SetOut(output);
@@ -96,6 +101,8 @@ namespace PhidgetServer.Tests
             Form.Close();
             if (client != null) client.Close();
             Console.SetOut(console);
+            Thread.CurrentThread.CurrentCulture = culture;
+            CultureInfo.DefaultThreadCurrentCulture = null;
             // Lets the stopped server's threads end before the next test listens on the port.
             Pump(300);
         }

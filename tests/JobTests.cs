@@ -146,7 +146,8 @@ namespace PhidgetServer.Tests
         [Fact]
         public void AccelerationIsShownAndSentAndItsThresholdSet()
         {
-            using (FormDriver driver = new FormDriver())
+            // A locale whose decimal separator is the protocol's field delimiter.
+            using (FormDriver driver = new FormDriver(cultureName: "de-DE"))
             {
                 driver.Connect();
                 driver.Board("attach PhidgetAccelerometer");
@@ -161,13 +162,17 @@ namespace PhidgetServer.Tests
         [Fact]
         public void WeightIsShownAndSentAndItsThresholdSet()
         {
-            using (FormDriver driver = new FormDriver())
+            using (FormDriver driver = new FormDriver(cultureName: "de-DE"))
             {
                 driver.Connect();
                 driver.Board("attach PhidgetWeightSensor");
                 driver.Board("weight 12.34");
                 driver.Expect(() => driver.Received, "In,Weight,12.3\r\n");
                 Assert.Equal(12.34m, driver.Get<NumericUpDown>("numericUpDownWeight").Value);
+                // An empty scale reads a little under zero: the box shows 0, clients get the reading.
+                driver.Board("weight -0.2");
+                driver.Expect(() => driver.Received, "In,Weight,-0.2\r\n");
+                Assert.Equal(0m, driver.Get<NumericUpDown>("numericUpDownWeight").Value);
                 driver.Send("Threshold,Weight,2.5\r\n");
                 driver.Expect(() => driver.Printed, "PhidgetWeightSensor WeightChangeTrigger 0 2.5");
             }
@@ -176,19 +181,29 @@ namespace PhidgetServer.Tests
         [Fact]
         public void TagIsShownUntilNoReadForAnInterval()
         {
-            using (FormDriver driver = new FormDriver())
+            using (FormDriver driver = new FormDriver(cultureName: "de-DE"))
             {
                 driver.Connect();
-                driver.Send("Threshold,RFID,0.5\r\n");
+                driver.Send("Threshold,RFID,1.5\r\n");
                 driver.Board("attach PhidgetRFID");
                 driver.Board("tag 01020304ab");
                 driver.Expect(() => driver.Received, "In,RFID,01020304ab\r\n");
                 Assert.Equal("01020304ab", driver.Get<TextBox>("textBoxRFID").Text);
+                Assert.Equal(1.5m, driver.Get<NumericUpDown>("numericUpDownRFID").Value);
                 Assert.Contains("PhidgetRFID OutputState 2 True", driver.Printed);
                 Assert.DoesNotContain("In,RFID,0\r\n", driver.Received);
-                driver.Expect(() => driver.Received, "In,RFID,0\r\n");
-                Assert.Contains("PhidgetRFID OutputState 2 False", driver.Printed);
-                Assert.Equal("0", driver.Get<TextBox>("textBoxRFID").Text);
+                // The removal, made by the worker thread, touches the controls on the window's thread only.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                try
+                {
+                    driver.Expect(() => driver.Received, "In,RFID,0\r\n");
+                    Assert.Contains("PhidgetRFID OutputState 2 False", driver.Printed);
+                    Assert.Equal("0", driver.Get<TextBox>("textBoxRFID").Text);
+                }
+                finally
+                {
+                    Control.CheckForIllegalCrossThreadCalls = false;
+                }
             }
         }
 
@@ -263,6 +278,21 @@ namespace PhidgetServer.Tests
                 Assert.Equal(0.3m, driver.Get<NumericUpDown>("numericUpDownAccelThresholdY").Value);
                 Assert.Equal(33, driver.Get<TrackBar>("trackBarServo3").Value);
             }
+
+            // A settings file that can't be written (here a folder takes its name, as root may write
+            // anywhere) still lets the window close and stop the server.
+            FormDriver blocked = new FormDriver();
+            blocked.Connect();
+            Directory.CreateDirectory(FormDriver.SettingFile);
+            try
+            {
+                blocked.Dispose();
+            }
+            finally
+            {
+                Directory.Delete(FormDriver.SettingFile);
+            }
+            Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", 4321));
         }
     }
 }

@@ -91,6 +91,39 @@ namespace PhidgetServer.Tests
         }
 
         [Fact]
+        public void ServerStartsAgainAfterStopAndWritesPastADroppedClient()
+        {
+            int connected = 0;
+            ManualResetEvent release = new ManualResetEvent(false);
+            PhidgetServer server = new PhidgetServer(IPAddress.Loopback, 4331);
+            server.phidgetMessageHandler += (sender, e) => { if (e.Message.Contains("が接続しました")) Interlocked.Increment(ref connected); };
+            // A command holds its client's thread, so a client that drops stays listed.
+            server.phidgetServerHandler += (sender, e) => release.WaitOne();
+            Assert.True(server.Start());
+            server.Stop();
+            Assert.True(server.Start());
+
+            TcpClient dropped = new TcpClient("127.0.0.1", 4331);
+            TcpClient kept = new TcpClient("127.0.0.1", 4331);
+            dropped.GetStream().Write(Encoding.ASCII.GetBytes("Out,Servo,0,9\r\n"), 0, 15);
+            for (int i = 0; i < 100 && connected < 2; i++) Thread.Sleep(50);
+            dropped.LingerState = new LingerOption(true, 0);
+            dropped.Close();
+            Thread.Sleep(200);
+
+            server.WriteAllSockets("In,RFID,0\r\n");
+            byte[] buffer = new byte[11];
+            kept.ReceiveTimeout = 5000;
+            Assert.Equal(11, kept.GetStream().Read(buffer, 0, 11));
+            Assert.Equal("In,RFID,0\r\n", Encoding.ASCII.GetString(buffer));
+
+            release.Set();
+            server.Stop();
+            Assert.Throws<SocketException>(() => new TcpClient("127.0.0.1", 4331));
+            kept.Close();
+        }
+
+        [Fact]
         public void StartOnAPortInUseReportsAnError()
         {
             TcpListener other = new TcpListener(IPAddress.Loopback, 4321);

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 namespace PhidgetServer
 {
     // Command clients communicate with PhidgetServer in this language.
@@ -241,7 +242,7 @@ namespace PhidgetServer
                 try
                 {
                     // 0 - state, 1 - type, 2 - data
-                    Weight c = new Weight(args[0], Double.Parse(args[2]));
+                    Weight c = new Weight(args[0], Double.Parse(args[2], CultureInfo.InvariantCulture));
                     return c;
                 }
                 catch (Exception)
@@ -268,9 +269,9 @@ namespace PhidgetServer
 
                     case States.In:
                         // The weight is written with one decimal place, e.g. 12.345 becomes
-                        // "In,Weight,12.3\r\n". The decimal separator follows the current culture
-                        // and could collide with DELIMITER_ARGS.
-                        str = String.Format("{2}{0}{3}{0}{4:0.0}{1}",
+                        // "In,Weight,12.3\r\n". The decimal separator is always a point, so it
+                        // cannot collide with DELIMITER_ARGS.
+                        str = String.Format(CultureInfo.InvariantCulture, "{2}{0}{3}{0}{4:0.0}{1}",
                             DELIMITER_ARGS, DELIMITER_LINE, state, type, data);
                         break;
                 }
@@ -362,7 +363,7 @@ namespace PhidgetServer
                 try
                 {
                     // 0 - state, 1 - type, 2 - port, 3 - data
-                    Accel c = new Accel(args[0], Int32.Parse(args[2]), Double.Parse(args[3]));
+                    Accel c = new Accel(args[0], Int32.Parse(args[2]), Double.Parse(args[3], CultureInfo.InvariantCulture));
                     return c;
                 }
                 catch (Exception)
@@ -384,7 +385,7 @@ namespace PhidgetServer
 
                     case States.In:
                         // Two decimals are used, e.g. axis 1 at 0.987 gives "In,Accel,1,0.99\r\n".
-                        str = String.Format("{2}{0}{3}{0}{4}{0}{5:0.00}{1}",
+                        str = String.Format(CultureInfo.InvariantCulture, "{2}{0}{3}{0}{4}{0}{5:0.00}{1}",
                             DELIMITER_ARGS, DELIMITER_LINE, state, type, port, data);
                         break;
                 }

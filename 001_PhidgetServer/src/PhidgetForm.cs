@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO;
+using System.Globalization;
 using System.Runtime.InteropServices;
 
 using System.Text.RegularExpressions;
@@ -52,7 +53,7 @@ namespace PhidgetServer
         /// <summary>
         /// Set by tag reads and cleared by the worker after each interval.
         /// </summary>
-        private bool rfidUpdated = false;
+        private volatile bool rfidUpdated = false;
         /// <summary>
         /// Tag IDs that OnRFIDChange ignores, matched by exact string comparison.
         /// </summary>
@@ -1695,9 +1696,10 @@ namespace PhidgetServer
         private void OnWeightChange(double w)
         {
             PrintDebug("Weight:{0}", w);
-            // The value is shown with one decimal place. Weights outside 0..136 throw in the Value
-            // setter.
-            this.numericUpDownWeight.Value = (decimal)w;
+            // The value is shown with one decimal place, held to the box's range of 0..136; clients
+            // get the reading itself.
+            this.numericUpDownWeight.Value = Math.Min(this.numericUpDownWeight.Maximum,
+                Math.Max(this.numericUpDownWeight.Minimum, (decimal)w));
 
             Command.Weight command = new Command.Weight("In", w);
             // DealEvent runs before clients are notified, so any handling added there happens
@@ -1818,16 +1820,20 @@ namespace PhidgetServer
                         this.rfidUpdated = false;
                     else
                     {
-                        PrintDebug("Tag:Removed");
-                        // "0" is the removal value sent to clients. Because the text box now
-                        // differs from any real tag, the next read of the same tag is reported
-                        // again.
-                        this.textBoxRFID.Text = "0";                        
-                        this.phidgetRFID.set_OutputState(2, false);
+                        // The removal runs on the window's thread, which owns the controls.
+                        this.Invoke(new MethodInvoker(delegate
+                        {
+                            PrintDebug("Tag:Removed");
+                            // "0" is the removal value sent to clients. Because the text box now
+                            // differs from any real tag, the next read of the same tag is reported
+                            // again.
+                            this.textBoxRFID.Text = "0";                        
+                            this.phidgetRFID.set_OutputState(2, false);
 
-                        Command.RFID command = new Command.RFID("In", "0");
-                        DealEvent(command);
-                        if (server != null) server.WriteAllSockets(command.ToString());
+                            Command.RFID command = new Command.RFID("In", "0");
+                            DealEvent(command);
+                            if (server != null) server.WriteAllSockets(command.ToString());
+                        }));
 
                         break;
                     }//if(this.rfidUpdated)
@@ -2500,7 +2506,7 @@ namespace PhidgetServer
                                 // and values under the control's minimum of 0.1 end up in the
                                 // catch below.
                                 this.numericUpDownRFID.Value =
-                                    (decimal)double.Parse(rfidCommand.Data);
+                                    (decimal)double.Parse(rfidCommand.Data, CultureInfo.InvariantCulture);
                                 break;
                             default: break;
                         }//switch(rfidCommand.State)
@@ -2524,9 +2530,9 @@ namespace PhidgetServer
         {
             // Messages from the server follow the same debug filter as local ones.
             if (e.Debug)
-                PrintDebug(e.Message);
+                PrintDebug("{0}", e.Message);
             else
-                PrintMessage(e.Message);
+                PrintMessage("{0}", e.Message);
         }//private void OnPhidgetMessageEvent(object sender, PhidgetServer.PhidgetMessageEventArgs e)
 
         /// <summary>
@@ -2603,6 +2609,10 @@ namespace PhidgetServer
                 settingFile.WriteLine();
             }
             catch (IOException ex)
+            {
+                PrintMessage(ex.Message);
+            }
+            catch (UnauthorizedAccessException ex)
             {
                 PrintMessage(ex.Message);
             }

@@ -67,6 +67,7 @@ namespace PhidgetServer
 		public bool Start(){
             try
             {
+                closing = false;
                 tcpListener = new TcpListener(ipAddress, port);
                 tcpListener.Start();
 
@@ -101,7 +102,7 @@ namespace PhidgetServer
         /// (threaded)
         /// </summary>
 		void Wait(){
-			
+			TcpListener listener = tcpListener; //the listener of this thread's Start
 			try{
 						
 			while (true){
@@ -114,7 +115,7 @@ namespace PhidgetServer
 
 				//If the id is in use, then increment by 1
 				//until we get to CLIENT_ID_MAX, then start again at 1
-				if (clientHolder.Count >= CLIENT_CNT_MAX) continue;				
+				if (clientHolder.Count >= CLIENT_CNT_MAX) { newClient.Close(); continue; }
 				
 				while (clientHolder.Contains(clientID)){
 					if (clientID < CLIENT_ID_MAX)
@@ -125,12 +126,12 @@ namespace PhidgetServer
 				//Otherwise, add to clientHolder, then start the thread
 
 				//child thread - starts communication with the client
-				Thread newThread = new Thread(new ThreadStart(Run));
+				Thread newThread = new Thread(new ParameterizedThreadStart(Run));
 				lock(this){
 					clientHolder.Add(clientID, newClient);
 					threadHolder.Add(clientID, newThread);
 				}
-				newThread.Start();
+				newThread.Start(clientID);
  
 				//Finally, wait for a again for a new connection
                 PrintMessage("クライアント({0})が接続しました．", clientID);
@@ -149,8 +150,8 @@ namespace PhidgetServer
                 PrintError(e.Message);
 			}
 			finally{
-				//App is closing
-				Stop();
+				//App is closing, unless Stop and a later Start have already replaced the listener
+				if (listener == tcpListener) Stop();
 				
 			}
 		}
@@ -163,7 +164,7 @@ namespace PhidgetServer
             {
                 if (i < strngs.Length - 1)
                 {
-                    PrintDebug(strngs[i]);
+                    PrintDebug("{0}", strngs[i]);
                     Command.Phidget phidget = Command.Phidget.Parse(strngs[i]);
                     if (phidget != null) CreatePhidgetServerEvent(phidget);
                 }
@@ -171,7 +172,7 @@ namespace PhidgetServer
                 {
                     if (strngs[i] != "")
                     {
-                        PrintDebug(strngs[i]);
+                        PrintDebug("{0}", strngs[i]);
                         Command.Phidget phidget = Command.Phidget.Parse(strngs[i]);
                         if (phidget != null) CreatePhidgetServerEvent(phidget);
                     }
@@ -186,9 +187,9 @@ namespace PhidgetServer
         /// <summary>
         /// thread for a client
         /// </summary>
-		void Run(){
+		void Run(object id){
 			
-			int cid = clientID; //store id , since it can get overwritten
+			int cid = (int)id; //the id given at start, since clientID can get overwritten
 			TcpClient currClient = (TcpClient)clientHolder[cid];				
 			StreamReader streamReader = new StreamReader(currClient.GetStream(), System.Text.Encoding.ASCII);
 			char[] cBuff;
@@ -231,8 +232,10 @@ namespace PhidgetServer
                 if (!closing)
                 {
                     if (currClient != null) currClient.Close();
-                    clientHolder.Remove(cid);
-                    threadHolder.Remove(cid);
+                    lock(this){
+                        clientHolder.Remove(cid);
+                        threadHolder.Remove(cid);
+                    }
                     PrintMessage("クライアント({0})が切断しました．", cid);
                 }
 			}
@@ -245,9 +248,11 @@ namespace PhidgetServer
 		public void WriteAllSockets(string message){
             Byte[] buf = System.Text.Encoding.ASCII.GetBytes(message);
             lock(this) foreach(TcpClient client in clientHolder.Values){
-                NetworkStream stream = client.GetStream();
-                if(stream.CanWrite)
-                    stream.Write(buf, 0, buf.Length);
+                try{
+                    NetworkStream stream = client.GetStream();
+                    if(stream.CanWrite)
+                        stream.Write(buf, 0, buf.Length);
+                }catch{}
             }
             Thread.Sleep(100);
 		}
