@@ -39,6 +39,8 @@ namespace PhidgetServer.Tests
             Command.DELIMITER_LINE = "\r\n";
             Console.SetIn(new LineReader(input));
             Console.SetOut(output);
+            // The controls must be touched on the window's thread only, whichever thread an event comes on.
+            Control.CheckForIllegalCrossThreadCalls = true;
             Form = new PhidgetForm();
             Form.Show();
         }
@@ -101,6 +103,7 @@ namespace PhidgetServer.Tests
             Form.Close();
             if (client != null) client.Close();
             Console.SetOut(console);
+            Control.CheckForIllegalCrossThreadCalls = false;
             Thread.CurrentThread.CurrentCulture = culture;
             CultureInfo.DefaultThreadCurrentCulture = null;
             // Lets the stopped server's threads end before the next test listens on the port.

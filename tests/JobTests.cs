@@ -192,18 +192,9 @@ namespace PhidgetServer.Tests
                 Assert.Equal(1.5m, driver.Get<NumericUpDown>("numericUpDownRFID").Value);
                 Assert.Contains("PhidgetRFID OutputState 2 True", driver.Printed);
                 Assert.DoesNotContain("In,RFID,0\r\n", driver.Received);
-                // The removal, made by the worker thread, touches the controls on the window's thread only.
-                Control.CheckForIllegalCrossThreadCalls = true;
-                try
-                {
-                    driver.Expect(() => driver.Received, "In,RFID,0\r\n");
-                    Assert.Contains("PhidgetRFID OutputState 2 False", driver.Printed);
-                    Assert.Equal("0", driver.Get<TextBox>("textBoxRFID").Text);
-                }
-                finally
-                {
-                    Control.CheckForIllegalCrossThreadCalls = false;
-                }
+                driver.Expect(() => driver.Received, "In,RFID,0\r\n");
+                Assert.Contains("PhidgetRFID OutputState 2 False", driver.Printed);
+                Assert.Equal("0", driver.Get<TextBox>("textBoxRFID").Text);
             }
         }
 

@@ -2411,6 +2411,12 @@ namespace PhidgetServer
         /// </summary>
         private void OnPhidgetServerEvent(object sender, PhidgetServer.PhidgetServerEventArgs e)
         {
+            // Commands arrive on a client's thread; the controls and boards are set on the window's.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new PhidgetServer.PhidgetServerHandler(OnPhidgetServerEvent), new object[] { sender, e });
+                return;
+            }
             try
             {
                 switch (e.Phidget.Type)
@@ -2528,6 +2534,12 @@ namespace PhidgetServer
         /// </summary>
         private void OnPhidgetMessageEvent(object sender, PhidgetServer.PhidgetMessageEventArgs e)
         {
+            // The server's threads report here too; the message box is written on the window's thread.
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new PhidgetServer.PhidgetMessageHandler(OnPhidgetMessageEvent), new object[] { sender, e });
+                return;
+            }
             // Messages from the server follow the same debug filter as local ones.
             if (e.Debug)
                 PrintDebug("{0}", e.Message);
