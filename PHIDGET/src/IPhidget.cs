@@ -44,7 +44,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetAccelerometerEvents_Event
     {
         event _IPhidgetAccelerometerEvents_OnAccelerationChangeEventHandler OnAccelerationChange;
@@ -64,7 +64,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetAdvancedServoEvents_Event
     {
     }
@@ -83,7 +83,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetEncoderEvents_Event
     {
     }
@@ -102,7 +102,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetHumiditySensorEvents_Event
     {
     }
@@ -125,7 +125,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetInterfaceKitEvents_Event
     {
         event _IPhidgetInterfaceKitEvents_OnInputChangeEventHandler OnInputChange;
@@ -152,7 +152,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetLEDEvents_Event
     {
     }
@@ -167,7 +167,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetManagerEvents_Event
     {
         event _IPhidgetManagerEvents_OnAttachEventHandler OnAttach;
@@ -194,7 +194,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetMarmotEvents_Event
     {
     }
@@ -213,7 +213,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetMotorControlEvents_Event
     {
     }
@@ -232,7 +232,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetPowerEvents_Event
     {
     }
@@ -253,7 +253,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetRFIDEvents_Event
     {
         event _IPhidgetRFIDEvents_OnTagEventHandler OnTag;
@@ -280,7 +280,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetServoEvents_Event
     {
     }
@@ -290,7 +290,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetStepperEvents_Event
     {
     }
@@ -300,7 +300,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetTemperatureSensorEvents_Event
     {
     }
@@ -310,7 +310,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetTextLCDEvents_Event
     {
     }
@@ -320,7 +320,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetTextLEDEvents_Event
     {
     }
@@ -330,7 +330,7 @@ namespace PHIDGET
     {
     }
 
-    [ComVisible(false), TypeLibType((short) 16)]
+    [ComVisible(false), TypeLibType(TypeLibTypeFlags.FHidden)]
     public interface _IPhidgetWeightSensorEvents_Event
     {
         event _IPhidgetWeightSensorEvents_OnWeightChangeEventHandler OnWeightChange;

@@ -11,14 +11,14 @@ namespace PHIDGET
     /// the GUID must match its type library or creation fails. The event source name ends in two
     /// NUL characters because the attribute takes a NUL-separated list of interface names.
     /// </summary>
-    [ComImport, TypeLibType((short) 2), Guid("50484944-4745-5453-3000-000000000004"), ComSourceInterfaces("PHIDGET._IPhidgetServoEvents\0\0"), ClassInterface((short) 0)]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("50484944-4745-5453-3000-000000000004"), ComSourceInterfaces("PHIDGET._IPhidgetServoEvents\0\0"), ClassInterface(ClassInterfaceType.None)]
     public class PhidgetServoClass : IPhidgetServo, PhidgetServo, _IPhidgetServoEvents_Event, IPhidget
     {
         /// <summary>
         /// Same dispatch id as IPhidget.OnDetach below; both bodies are supplied by the runtime, so
         /// this method and the explicit interface member reach the same COM entry.
         /// </summary>
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8008), TypeLibFunc((short) 1)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8008), TypeLibFunc(1)]
         public virtual extern void OnDetach();
         /// <summary>
         /// SerialNumber is marked Optional, so COM callers may omit it; C# callers must still pass
@@ -79,7 +79,7 @@ namespace PHIDGET
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPhidget.Open([In] bool Locked, [In, Optional] int SerialNumber);
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 1)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)]
         extern void IPhidget.OnDetach();
     }
 
@@ -87,10 +87,10 @@ namespace PHIDGET
     /// Stepper coclass; same rules as the servo wrapper. Only its GUID and event source differ in
     /// the header.
     /// </summary>
-    [ComImport, TypeLibType((short) 2), ClassInterface((short) 0), ComSourceInterfaces("PHIDGET._IPhidgetStepperEvents\0\0"), Guid("50484944-4745-5453-3000-00000000000F")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("PHIDGET._IPhidgetStepperEvents\0\0"), Guid("50484944-4745-5453-3000-00000000000F")]
     public class PhidgetStepperClass : IPhidgetStepper, PhidgetStepper, _IPhidgetStepperEvents_Event, IPhidget
     {
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8008), TypeLibFunc((short) 1)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8008), TypeLibFunc(1)]
         public virtual extern void OnDetach();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8007)]
         public virtual extern void Open([In] bool Locked, [In, Optional] int SerialNumber);
@@ -172,17 +172,17 @@ namespace PHIDGET
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPhidget.Open([In] bool Locked, [In, Optional] int SerialNumber);
-        [TypeLibFunc((short) 1), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(1), MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPhidget.OnDetach();
     }
 
     /// <summary>
     /// Temperature sensor coclass, following the same coclass pattern as the servo wrapper.
     /// </summary>
-    [ComImport, ComSourceInterfaces("PHIDGET._IPhidgetTemperatureSensorEvents\0\0"), ClassInterface((short) 0), TypeLibType((short) 2), Guid("50484944-4745-5453-3000-000000000010")]
+    [ComImport, ComSourceInterfaces("PHIDGET._IPhidgetTemperatureSensorEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), Guid("50484944-4745-5453-3000-000000000010")]
     public class PhidgetTemperatureSensorClass : IPhidgetTemperatureSensor, PhidgetTemperatureSensor, _IPhidgetTemperatureSensorEvents_Event, IPhidget
     {
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 1), DispId(0x8008)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1), DispId(0x8008)]
         public virtual extern void OnDetach();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8007)]
         public virtual extern void Open([In] bool Locked, [In, Optional] int SerialNumber);
@@ -237,17 +237,17 @@ namespace PHIDGET
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPhidget.Open([In] bool Locked, [Optional, In] int SerialNumber);
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 1)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)]
         extern void IPhidget.OnDetach();
     }
 
     /// <summary>
     /// Text LCD coclass; only the common IPhidget members are declared on the class itself.
     /// </summary>
-    [ComImport, Guid("50484944-4745-5453-3000-00000000000A"), ClassInterface((short) 0), TypeLibType((short) 2), ComSourceInterfaces("PHIDGET._IPhidgetTextLCDEvents\0\0")]
+    [ComImport, Guid("50484944-4745-5453-3000-00000000000A"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("PHIDGET._IPhidgetTextLCDEvents\0\0")]
     public class PhidgetTextLCDClass : IPhidgetTextLCD, PhidgetTextLCD, _IPhidgetTextLCDEvents_Event, IPhidget
     {
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8008), TypeLibFunc((short) 1)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8008), TypeLibFunc(1)]
         public virtual extern void OnDetach();
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8007)]
         public virtual extern void Open([In] bool Locked, [Optional, In] int SerialNumber);
@@ -296,7 +296,7 @@ namespace PHIDGET
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPhidget.Open([In] bool Locked, [Optional, In] int SerialNumber);
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 1)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)]
         extern void IPhidget.OnDetach();
     }
 
@@ -304,12 +304,12 @@ namespace PHIDGET
     /// Text LED coclass. Its Open and OnDetach appear in a different order than in the other
     /// classes, but dispatch ids, not declaration order, bind them.
     /// </summary>
-    [ComImport, TypeLibType((short) 2), ComSourceInterfaces("PHIDGET._IPhidgetTextLEDEvents\0\0"), ClassInterface((short) 0), Guid("50484944-4745-5453-3000-000000000012")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FCanCreate), ComSourceInterfaces("PHIDGET._IPhidgetTextLEDEvents\0\0"), ClassInterface(ClassInterfaceType.None), Guid("50484944-4745-5453-3000-000000000012")]
     public class PhidgetTextLEDClass : IPhidgetTextLED, PhidgetTextLED, _IPhidgetTextLEDEvents_Event, IPhidget
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8007)]
         public virtual extern void Open([In] bool Locked, [Optional, In] int SerialNumber);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8008), TypeLibFunc((short) 1)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8008), TypeLibFunc(1)]
         public virtual extern void OnDetach();
 
         extern string IPhidget.DeviceType
@@ -356,19 +356,19 @@ namespace PHIDGET
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPhidget.Open([In] bool Locked, [Optional, In] int SerialNumber);
-        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc((short) 1)]
+        [MethodImpl(MethodImplOptions.InternalCall), TypeLibFunc(1)]
         extern void IPhidget.OnDetach();
     }
 
     /// <summary>
     /// Weight sensor coclass, following the same coclass pattern as the servo wrapper.
     /// </summary>
-    [ComImport, Guid("50484944-4745-5453-3000-000000000008"), ComSourceInterfaces("PHIDGET._IPhidgetWeightSensorEvents\0\0"), ClassInterface((short) 0), TypeLibType((short) 2)]
+    [ComImport, Guid("50484944-4745-5453-3000-000000000008"), ComSourceInterfaces("PHIDGET._IPhidgetWeightSensorEvents\0\0"), ClassInterface(ClassInterfaceType.None), TypeLibType(TypeLibTypeFlags.FCanCreate)]
     public class PhidgetWeightSensorClass : IPhidgetWeightSensor, PhidgetWeightSensor, _IPhidgetWeightSensorEvents_Event, IPhidget
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8007)]
         public virtual extern void Open([In] bool Locked, [Optional, In] int SerialNumber);
-        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8008), TypeLibFunc((short) 1)]
+        [MethodImpl(MethodImplOptions.InternalCall), DispId(0x8008), TypeLibFunc(1)]
         public virtual extern void OnDetach();
         [DispId(0x7ff1)]
         public virtual extern double WeightChangeTrigger { [param: In] [MethodImpl(MethodImplOptions.InternalCall), DispId(0x7ff1)] set; }
@@ -419,16 +419,16 @@ namespace PHIDGET
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPhidget.Open([In] bool Locked, [In, Optional] int SerialNumber);
-        [TypeLibFunc((short) 1), MethodImpl(MethodImplOptions.InternalCall)]
+        [TypeLibFunc(1), MethodImpl(MethodImplOptions.InternalCall)]
         extern void IPhidget.OnDetach();
     }
 
     /// <summary>
-    /// Dispatch-only event interface (InterfaceType 2), so calls are routed by DispId through
+    /// Dispatch-only event interface (InterfaceIsIDispatch), so calls are routed by DispId through
     /// IDispatch::Invoke and the numbers must match the server's event ids. Its GUID uses a
     /// different group than the coclasses.
     /// </summary>
-    [ComImport, TypeLibType(0x1000), InterfaceType((short) 2), Guid("50484944-4745-5453-2000-000000000011")]
+    [ComImport, TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("50484944-4745-5453-2000-000000000011")]
     public interface _IPhidgetAccelerometerEvents
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
@@ -459,7 +459,7 @@ namespace PHIDGET
     /// <summary>
     /// Advanced servo events: same layout as the accelerometer events, with dispatch ids 1 to 3.
     /// </summary>
-    [ComImport, Guid("50484944-4745-5453-2000-00000000000C"), InterfaceType((short) 2), TypeLibType(0x1000)]
+    [ComImport, Guid("50484944-4745-5453-2000-00000000000C"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _IPhidgetAdvancedServoEvents
     {
         [DispId(1), MethodImpl(MethodImplOptions.InternalCall)]
@@ -487,7 +487,7 @@ namespace PHIDGET
     /// Encoder events add a fourth dispatch id; ids 1 and 2 keep the same meaning as in the other
     /// event interfaces.
     /// </summary>
-    [ComImport, InterfaceType((short) 2), Guid("50484944-4745-5453-2000-00000000000E"), TypeLibType(0x1000)]
+    [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIDispatch), Guid("50484944-4745-5453-2000-00000000000E"), TypeLibType(TypeLibTypeFlags.FDispatchable)]
     public interface _IPhidgetEncoderEvents
     {
         [MethodImpl(MethodImplOptions.InternalCall), DispId(1)]
