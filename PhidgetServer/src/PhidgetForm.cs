@@ -2086,8 +2086,8 @@ namespace PhidgetServer
 
             // Clears the channel marks. OnInterfaceSensorChange sets them again when a channel
             // reports a value.
-            foreach (CheckBox checkBoxInput in checkBoxInterfaces)
-                checkBoxInput.Checked = false;
+            foreach (CheckBox checkBoxInterface in checkBoxInterfaces)
+                checkBoxInterface.Checked = false;
         }//private void StopInterface()
 
         /// <summary>
@@ -2098,7 +2098,7 @@ namespace PhidgetServer
             PrintDebug("InterfaceKit:Sensor:{0}: {1}", index, newVal);
             // A channel is marked as soon as it reports its first value.
             this.checkBoxInterfaces[index].Checked = true;
-            this.numericInterfaces[index].Value = (decimal)newVal;
+            this.numericInterfaces[index].Value = newVal;
 
             Command.InterfaceKit command =
                 new Command.InterfaceKit("In", "Analog", index, newVal);
@@ -2428,7 +2428,7 @@ namespace PhidgetServer
 
                         // Port is checked against the eight InterfaceKit channels before it is
                         // used as an array index.
-                        if (interfaceCommand.Port < 8)
+                        if (interfaceCommand.Port < Command.InterfaceKit.PORT_MAX)
                         {
                             switch (interfaceCommand.State)
                             {
@@ -2458,7 +2458,7 @@ namespace PhidgetServer
                         // Four servo channels are accepted. Setting the trackbar moves the servo
                         // through its ValueChanged handler, and a value outside 0..180 throws into
                         // the catch below.
-                        if (servoCommand.Port < 4)
+                        if (servoCommand.Port < Command.Servo.PORT_MAX)
                         {
                             switch (servoCommand.State)
                             {
