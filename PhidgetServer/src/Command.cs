@@ -194,8 +194,7 @@ namespace PhidgetServer
                 try
                 {
                     // 0 - state, 1 - type, 2 - port, 3 - data
-                    InterfaceKit c = new InterfaceKit(args[0], Int32.Parse(args[2]), Int32.Parse(args[3]));
-                    return c;
+                    return new InterfaceKit(args[0], Int32.Parse(args[2]), Int32.Parse(args[3]));
                 }
                 catch (Exception)
                 {
@@ -242,8 +241,7 @@ namespace PhidgetServer
                 try
                 {
                     // 0 - state, 1 - type, 2 - data
-                    Weight c = new Weight(args[0], Double.Parse(args[2], CultureInfo.InvariantCulture));
-                    return c;
+                    return new Weight(args[0], Double.Parse(args[2], CultureInfo.InvariantCulture));
                 }
                 catch (Exception)
                 {
@@ -303,8 +301,7 @@ namespace PhidgetServer
                 try
                 {
                     // 0 - state, 1 - type, 2 - data
-                    RFID c = new RFID(args[0], args[2]);
-                    return c;
+                    return new RFID(args[0], args[2]);
                 }
                 catch (Exception)
                 {
@@ -363,8 +360,7 @@ namespace PhidgetServer
                 try
                 {
                     // 0 - state, 1 - type, 2 - port, 3 - data
-                    Accel c = new Accel(args[0], Int32.Parse(args[2]), Double.Parse(args[3], CultureInfo.InvariantCulture));
-                    return c;
+                    return new Accel(args[0], Int32.Parse(args[2]), Double.Parse(args[3], CultureInfo.InvariantCulture));
                 }
                 catch (Exception)
                 {
@@ -459,8 +455,7 @@ namespace PhidgetServer
                 try
                 {
                     // 0 - state, 1 - type, 2 - port, 3 - data
-                    Servo c = new Servo(args[0], Int32.Parse(args[2]), Int32.Parse(args[3]));
-                    return c;
+                    return new Servo(args[0], Int32.Parse(args[2]), Int32.Parse(args[3]));
                 }
                 catch
                 {

@@ -139,11 +139,11 @@ namespace PhidgetServer
 			}
 			} // end of try
 				
-			catch(SocketException se){
+			catch(SocketException){
 				//ignore
 				//this exception will be thrown when the server closes
 			}
-			catch(ThreadAbortException tae){
+			catch(ThreadAbortException){
 				Thread.ResetAbort();
 			}			
 			catch(Exception e){
@@ -203,7 +203,7 @@ namespace PhidgetServer
                 {
                     i = streamReader.Read(cBuff, 0, SOCKET_BUFF_SIZE);
                 }
-                catch (System.IO.IOException ioe)
+                catch (System.IO.IOException)
                 {
                     break;
                 }
@@ -219,10 +219,10 @@ namespace PhidgetServer
             }
 
 			} // end of try 
-			catch(SocketException se){
+			catch(SocketException){
 				//ignore
 			}
-			catch(ThreadAbortException tae){
+			catch(ThreadAbortException){
 				Thread.ResetAbort();
 			}
 			catch(Exception e){
