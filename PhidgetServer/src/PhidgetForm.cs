@@ -83,7 +83,7 @@ namespace PhidgetServer
         private void InitComponentArray()
         {
             // インタフェースキット
-            numericInterfaces = new NumericUpDown[8];
+            numericInterfaces = new NumericUpDown[Command.InterfaceKit.PORT_MAX];
             numericInterfaces[0] = this.numericUpDownInterface1;
             numericInterfaces[1] = this.numericUpDownInterface2;
             numericInterfaces[2] = this.numericUpDownInterface3;
@@ -93,7 +93,7 @@ namespace PhidgetServer
             numericInterfaces[6] = this.numericUpDownInterface7;
             numericInterfaces[7] = this.numericUpDownInterface8;
 
-            numericInterfaceTs = new NumericUpDown[8];
+            numericInterfaceTs = new NumericUpDown[Command.InterfaceKit.PORT_MAX];
             numericInterfaceTs[0] = this.numericUpDownInterfaceT1;
             numericInterfaceTs[1] = this.numericUpDownInterfaceT2;
             numericInterfaceTs[2] = this.numericUpDownInterfaceT3;
@@ -103,7 +103,7 @@ namespace PhidgetServer
             numericInterfaceTs[6] = this.numericUpDownInterfaceT7;
             numericInterfaceTs[7] = this.numericUpDownInterfaceT8;
 
-            checkBoxInterfaces = new CheckBox[8];
+            checkBoxInterfaces = new CheckBox[Command.InterfaceKit.PORT_MAX];
             checkBoxInterfaces[0] = this.checkBoxInterface1;
             checkBoxInterfaces[1] = this.checkBoxInterface2;
             checkBoxInterfaces[2] = this.checkBoxInterface3;
@@ -113,7 +113,7 @@ namespace PhidgetServer
             checkBoxInterfaces[6] = this.checkBoxInterface7;
             checkBoxInterfaces[7] = this.checkBoxInterface8;
 
-            checkBoxInputs = new CheckBox[8];
+            checkBoxInputs = new CheckBox[Command.InterfaceKit.PORT_MAX];
             checkBoxInputs[0] = this.checkBoxInput1;
             checkBoxInputs[1] = this.checkBoxInput2;
             checkBoxInputs[2] = this.checkBoxInput3;
@@ -123,7 +123,7 @@ namespace PhidgetServer
             checkBoxInputs[6] = this.checkBoxInput7;
             checkBoxInputs[7] = this.checkBoxInput8;
 
-            checkBoxOutputs = new CheckBox[8];
+            checkBoxOutputs = new CheckBox[Command.InterfaceKit.PORT_MAX];
             checkBoxOutputs[0] = this.checkBoxOutput1;
             checkBoxOutputs[1] = this.checkBoxOutput2;
             checkBoxOutputs[2] = this.checkBoxOutput3;
@@ -143,7 +143,7 @@ namespace PhidgetServer
             numericAccelTs[1] = this.numericUpDownAccelThresholdY;
 
             // サーボモータ
-            trackBarServos = new TrackBar[4];
+            trackBarServos = new TrackBar[Command.Servo.PORT_MAX];
             trackBarServos[0] = trackBarServo1;
             trackBarServos[1] = trackBarServo2;
             trackBarServos[2] = trackBarServo3;
